@@ -1,3 +1,4 @@
+using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -144,4 +145,18 @@ namespace DesApplication
         }
     }
 
+    /// <summary>
+    /// Interface language choices.
+    /// </summary>
+    public enum Lang 
+    {
+         en, ar
+    }
+    /// <summary>
+    /// Ways a running step can be interrupted.
+    /// </summary>
+    public enum InterruptClass
+    {
+        Nothing, Cancel, EndFast
+    }
 }

@@ -1,4 +1,3 @@
-using DesLib;
 using System;
 using System.Linq;
 using System.Net;

@@ -2256,6 +2256,28 @@ namespace DesApplication
                 NorResult[i] = VarEP_R[i] ^ VarSubKeys2[r, i];
             }
         }
+        /// <summary>
+        /// Fills, for each S-box b, the row and column taken from its half NorResult[4b..4b+3]
+        /// (row: first and last bits, column: the middle two), the box's output as two bits, and
+        /// the short texts the explanation labels show.
+        /// </summary>
+        private void funSBoxes()
+        {
+            for (int b = 0; b < DesSbox.GetLength(0); b++)
+            {
+                int[] h = { NorResult[4 * b], NorResult[4 * b + 1], NorResult[4 * b + 2], NorResult[4 * b + 3] };
+                RowDec[b] = 2 * h[0] + h[3];
+                ColumnDec[b] = 2 * h[1] + h[2];
+                int v = DesSbox[b, RowDec[b], ColumnDec[b]];
+                ResultBinary[b, 0] = v >> 1;
+                ResultBinary[b, 1] = v & 1;
+                RowExplain[b] = "" + h[0] + h[3] + " = " + RowDec[b];
+                ColumnExplain[b] = "" + h[1] + h[2] + " = " + ColumnDec[b];
+                ResultExplain[b] = v + " = " + ResultBinary[b, 0] + ResultBinary[b, 1];
+                ResultSbox[2 * b] = ResultBinary[b, 0];
+                ResultSbox[2 * b + 1] = ResultBinary[b, 1];
+            }
+        }
         private void funP4()
         {
             for (int i = 0; i < intP4.Length; i++)

@@ -304,6 +304,26 @@ namespace DesApplication
         }
 
         /// <summary>
+        /// Fills, for each S-box b, the row and column taken from its half NorResult[4b..4b+3]
+        /// (row: first and last bits, column: the middle two), the box's output as two bits, and
+        /// the short texts the explanation labels show.
+        /// </summary>
+        private void funSBoxes()
+        {
+            for (int b = 0; b < DesSbox.GetLength(0); b++)
+            {
+                int[] h = { NorResult[4 * b], NorResult[4 * b + 1], NorResult[4 * b + 2], NorResult[4 * b + 3] };
+                RowDec[b] = 2 * h[0] + h[3];
+                ColumnDec[b] = 2 * h[1] + h[2];
+                int v = DesSbox[b, RowDec[b], ColumnDec[b]];
+                ResultBinary[b, 0] = v >> 1;
+                ResultBinary[b, 1] = v & 1;
+                RowExplain[b] = "" + h[0] + h[3] + " = " + RowDec[b];
+                ColumnExplain[b] = "" + h[1] + h[2] + " = " + ColumnDec[b];
+                ResultExplain[b] = v + " = " + ResultBinary[b, 0] + ResultBinary[b, 1];
+            }
+        }
+        /// <summary>
         /// Stops the timer so that no tick runs against controls of a form that is closing.
         /// </summary>
         private void frm_FormClosing(object sender, FormClosingEventArgs e)
