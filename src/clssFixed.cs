@@ -16,7 +16,7 @@ namespace DesApplication
         public static string AppUpdateWebSite;
 
         public static int AppNo = 1;
-        public static string dbConnectionString = "workstation id=sql.example;packet size=4096;user id=YOUR_DB_USER;pwd=YOUR_DB_PASSWORD;data source=sql.example;persist security info=False;initial catalog=dbDesAlgo";
+        public static string dbConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["dbDesAlgo"]?.ConnectionString ?? "workstation id=sql.example;packet size=4096;user id=YOUR_DB_USER;pwd=YOUR_DB_PASSWORD;data source=sql.example;persist security info=False;initial catalog=dbDesAlgo";
 
         public static string ApplicationName;
         public static string ApplicationVersion;

@@ -109,9 +109,32 @@ namespace DesApplication.Tests
             return (T)o.GetType().GetField(name, Any).GetValue(o);
         }
 
-        public static void funCall(object o, string name, params object[] args)
+        static DesStubs.clssStubs Stubs;
+
+        /// <summary>
+        /// Starts the stand-ins once for the whole run and points the program at the database
+        /// named in its own App.config.
+        /// </summary>
+        public static DesStubs.clssStubs funStubs()
         {
-            o.GetType().GetMethod(name, Any).Invoke(o, args);
+            if (Stubs == null)
+                Stubs = new DesStubs.clssStubs(funFolder());
+            clssFixed.dbConnectionString = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.IO.Path.Combine(funFolder(), "DesApplication.exe"))
+                .ConnectionStrings.ConnectionStrings["dbDesAlgo"].ConnectionString;
+            return Stubs;
+        }
+
+        /// <summary>The build folder (not the test runner's shadow copy).</summary>
+        public static string funFolder()
+        {
+            return System.IO.Path.GetDirectoryName(new Uri(typeof(clssUi).Assembly.CodeBase).LocalPath);
+        }
+
+        /// <summary>Waits for the start-up look-up that frmMain_Load began.</summary>
+        public static void funWaitLookUp(frmMain frm)
+        {
+            funWait(() => !funField<bool>(frm, "ThradWorkingLocal"), 60);
+            funPump(300);
         }
     }
 }
