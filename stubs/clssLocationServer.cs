@@ -11,10 +11,9 @@ using System.Threading;
 
 namespace DesStubs
 {
-    public class clssLocationServer
+    public class clssLocationServer : clssServer
     {
         string[] Ranges;
-        TcpListener Listener;
 
         /// <summary>Each line of the range file: first address, last address, country, city.</summary>
         public clssLocationServer(string strRangeFile)
@@ -22,28 +21,7 @@ namespace DesStubs
             Ranges = File.ReadAllLines(strRangeFile).Where(l => l.Trim() != "" && !l.StartsWith("#")).ToArray();
         }
 
-        public void funStart(int intPort)
-        {
-            Listener = new TcpListener(IPAddress.Loopback, intPort);
-            Listener.Start();
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    TcpClient client;
-                    try { client = Listener.AcceptTcpClient(); }
-                    catch (Exception) { return; }
-                    new Thread(() => funServe(client)) { IsBackground = true }.Start();
-                }
-            }) { IsBackground = true }.Start();
-        }
-
-        public void funStop()
-        {
-            Listener.Stop();
-        }
-
-        void funServe(TcpClient client)
+        protected override void funServe(TcpClient client)
         {
             using (client)
             {

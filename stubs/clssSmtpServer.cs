@@ -12,10 +12,9 @@ using System.Threading;
 
 namespace DesStubs
 {
-    public class clssSmtpServer
+    public class clssSmtpServer : clssServer
     {
         string User, Password, MailFolder;
-        TcpListener Listener;
         int MailCount;
 
         public clssSmtpServer(string strUser, string strPassword, string strMailFolder)
@@ -23,31 +22,10 @@ namespace DesStubs
             User = strUser;
             Password = strPassword;
             MailFolder = strMailFolder;
-        }
-
-        public void funStart(int intPort)
-        {
             Directory.CreateDirectory(MailFolder);
-            Listener = new TcpListener(IPAddress.Loopback, intPort);
-            Listener.Start();
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    TcpClient client;
-                    try { client = Listener.AcceptTcpClient(); }
-                    catch (Exception) { return; }
-                    new Thread(() => funServe(client)) { IsBackground = true }.Start();
-                }
-            }) { IsBackground = true }.Start();
         }
 
-        public void funStop()
-        {
-            Listener.Stop();
-        }
-
-        void funServe(TcpClient client)
+        protected override void funServe(TcpClient client)
         {
             using (client)
             {

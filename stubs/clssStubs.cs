@@ -3,6 +3,8 @@
 // settings below; the program's src/App.config and the seed rows in seed.sql match them.
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 
 namespace DesStubs
@@ -34,18 +36,35 @@ namespace DesStubs
             Web.funStart(WebPort);
         }
 
-        public void funStop()
-        {
-            Sql.funStop();
-            Smtp.funStop();
-            Web.funStop();
-        }
-
         static void Main()
         {
             new clssStubs(AppDomain.CurrentDomain.BaseDirectory);
             Console.WriteLine("Stand-ins up: SQL Server 127.0.0.1:" + SqlPort + ", SMTP 127.0.0.1:" + SmtpPort + ", location service 127.0.0.1:" + WebPort);
             Thread.Sleep(Timeout.Infinite);
         }
+    }
+
+    /// <summary>A TCP server on 127.0.0.1: one thread accepts, one thread serves each client.</summary>
+    public abstract class clssServer
+    {
+        TcpListener Listener;
+
+        public void funStart(int intPort)
+        {
+            Listener = new TcpListener(IPAddress.Loopback, intPort);
+            Listener.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    TcpClient client;
+                    try { client = Listener.AcceptTcpClient(); }
+                    catch (Exception) { return; }
+                    new Thread(() => funServe(client)) { IsBackground = true }.Start();
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        protected abstract void funServe(TcpClient client);
     }
 }

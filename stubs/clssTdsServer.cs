@@ -12,11 +12,10 @@ using System.Threading;
 
 namespace DesStubs
 {
-    public class clssTdsServer
+    public class clssTdsServer : clssServer
     {
         clssSqlEngine Engine;
         string User, Password;
-        TcpListener Listener;
 
         public clssTdsServer(clssSqlEngine engine, string strUser, string strPassword)
         {
@@ -25,28 +24,7 @@ namespace DesStubs
             Password = strPassword;
         }
 
-        public void funStart(int intPort)
-        {
-            Listener = new TcpListener(IPAddress.Loopback, intPort);
-            Listener.Start();
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    TcpClient client;
-                    try { client = Listener.AcceptTcpClient(); }
-                    catch (Exception) { return; }
-                    new Thread(() => funServe(client)) { IsBackground = true }.Start();
-                }
-            }) { IsBackground = true }.Start();
-        }
-
-        public void funStop()
-        {
-            Listener.Stop();
-        }
-
-        void funServe(TcpClient client)
+        protected override void funServe(TcpClient client)
         {
             using (client)
             {
