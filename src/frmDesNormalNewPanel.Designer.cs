@@ -2271,8 +2271,8 @@ namespace DesApplication
                 int v = DesSbox[b, RowDec[b], ColumnDec[b]];
                 ResultBinary[b, 0] = v >> 1;
                 ResultBinary[b, 1] = v & 1;
-                RowExplain[b] = "" + h[0] + h[3] + " = " + RowDec[b];
-                ColumnExplain[b] = "" + h[1] + h[2] + " = " + ColumnDec[b];
+                RowExplain[b] = "Row: " + h[0] + h[3] + " = " + RowDec[b];
+                ColumnExplain[b] = "Column: " + h[1] + h[2] + " = " + ColumnDec[b];
                 ResultExplain[b] = v + " = " + ResultBinary[b, 0] + ResultBinary[b, 1];
                 ResultSbox[2 * b] = ResultBinary[b, 0];
                 ResultSbox[2 * b + 1] = ResultBinary[b, 1];

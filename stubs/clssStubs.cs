@@ -14,6 +14,7 @@ namespace DesStubs
         public const int SqlPort = 1433, SmtpPort = 2525, WebPort = 8088;
         public const string SqlUser = "desapp", SqlPassword = "sql-stub-pass";
         public const string SmtpUser = "desapp@stubs.local", SmtpPassword = "smtp-stub-pass";
+        public const string MailFolder = "mail";
 
         public clssSqlEngine Engine = new clssSqlEngine();
         public clssTdsServer Sql;
@@ -22,14 +23,14 @@ namespace DesStubs
 
         /// <summary>
         /// Loads the schema and the seed rows found in strFolder, then starts the three servers;
-        /// mail is stored in strFolder/mail.
+        /// mail is stored in strFolder/MailFolder.
         /// </summary>
         public clssStubs(string strFolder)
         {
             Engine.funRunScript(Path.Combine(strFolder, "dbDesAlgo.sql"));
             Engine.funRunScript(Path.Combine(strFolder, "seed.sql"));
             Sql = new clssTdsServer(Engine, SqlUser, SqlPassword);
-            Smtp = new clssSmtpServer(SmtpUser, SmtpPassword, Path.Combine(strFolder, "mail"));
+            Smtp = new clssSmtpServer(SmtpUser, SmtpPassword, Path.Combine(strFolder, MailFolder));
             Web = new clssLocationServer(Path.Combine(strFolder, "ranges.txt"));
             Sql.funStart(SqlPort);
             Smtp.funStart(SmtpPort);

@@ -82,7 +82,7 @@ namespace DesApplication.Tests
         public void ContactUsMailsAndStoresTheMessage()
         {
             clssStubs stubs = funStubs();
-            string folder = Path.Combine(funFolder(), "mail");
+            string folder = Path.Combine(funFolder(), clssStubs.MailFolder);
             DateTime start = DateTime.Now.AddSeconds(-1);
             Assert.Equal("Sent successfully", funContact("Thanks"));
             string mail = Directory.GetFiles(folder).Where(p => File.GetLastWriteTime(p) >= start).Select(File.ReadAllText)
@@ -107,7 +107,7 @@ namespace DesApplication.Tests
                 Assert.Equal("Sent successfully", funContact("Refused"));
             }
             finally { email.Rows[0][col] = password; }
-            string folder = Path.Combine(funFolder(), "mail");
+            string folder = Path.Combine(funFolder(), clssStubs.MailFolder);
             Assert.DoesNotContain(Directory.GetFiles(folder).Select(File.ReadAllText), m => m.Contains("( Refused )"));
             clssTable messages = funStubs().Engine.DicTables["Messages"];
             Assert.Contains(messages.Rows, r => ((string)r[messages.funIndex("MessageText")]).Contains("Subject: Refused"));
