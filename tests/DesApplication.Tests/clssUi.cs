@@ -35,6 +35,8 @@ namespace DesApplication.Tests
                     frm.Show();
                     funPump(300);
                     act(frm);
+                    // No look-up of this window may run on into the next test.
+                    funWaitLookUp(frm);
                 }
                 catch (Exception ex) { err = ex; }
                 finally { if (frm != null) frm.Hide(); }
