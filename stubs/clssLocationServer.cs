@@ -55,7 +55,7 @@ namespace DesStubs
         }
 
         /// <summary>Country and city of the first range that holds the address; empty if none.</summary>
-        public string[] funLookUp(string strIp)
+        string[] funLookUp(string strIp)
         {
             uint ip = funNumber(strIp);
             foreach (string line in Ranges)

@@ -45,7 +45,7 @@ namespace DesStubs
                             if (!isLoggedIn) return;
                         }
                         else if (!isLoggedIn) return;
-                        else if (type == 0x01) funSend(stream, funRun(Encoding.Unicode.GetString(msg, funSkipHeaders(msg), msg.Length - funSkipHeaders(msg)), new Dictionary<string, object>(), false));
+                        else if (type == 0x01) funSend(stream, funRun(funBatchText(msg), new Dictionary<string, object>(), false));
                         else if (type == 0x03) funSend(stream, funRpc(msg));
                         else if (type == 0x06) funSend(stream, funDone(0xFD, 0x20, 0, 0));
                     }
@@ -158,6 +158,13 @@ namespace DesStubs
         static int funSkipHeaders(byte[] msg)
         {
             return BitConverter.ToInt32(msg, 0);
+        }
+
+        /// <summary>A SQL batch: the UTF-16 text after ALL_HEADERS.</summary>
+        static string funBatchText(byte[] msg)
+        {
+            int p = funSkipHeaders(msg);
+            return Encoding.Unicode.GetString(msg, p, msg.Length - p);
         }
 
         /// <summary>sp_executesql: @stmt, @params, then the named parameters.</summary>
