@@ -89,6 +89,7 @@ namespace DesApplication
             }
             catch (Exception ex)
             {
+                timer.Stop();
                 MessageBox.Show(ex.Message + "\n" + ex.StackTrace);
             }
         }

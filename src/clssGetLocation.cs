@@ -56,7 +56,8 @@ namespace DesApplication
                     isLoation = false;
                     try
                     {
-                        string strData = new WebClient().DownloadString(rv["SourceAdress"].ToString());
+                        string strData;
+                        using (WebClient web = new WebClient()) strData = web.DownloadString(rv["SourceAdress"].ToString());
                         string strSourceNo = rv["SourceNo"].ToString();
 
                         foreach (DataRow dr in dtInfo.Rows)
@@ -180,8 +181,9 @@ namespace DesApplication
                     int a2 = 0;
 
                     s = strData.IndexOf(strSourceStart);
-                    // A missing start marker gives s=-1; a missing end marker gives e=-1 and a
+                    // A missing start marker returns false; a missing end marker gives e=-1 and a
                     // negative length, which throws and returns false.
+                    if (s == -1) return false;
                     e = strData.IndexOf(strSourceEnd, s + strSourceStart.Length);
 
                     a1 = s + strSourceStart.Length;
@@ -223,11 +225,14 @@ namespace DesApplication
                 clssFixed.InfoCountry = dtInfo.Select("InfoColumn = 'InfoCountry' ")[0]["InfoData"].ToString();
 
                 myCommand.ExecuteNonQuery();
-                dbConnectionLocal.Close();
             }
             catch (Exception ex)
             {
                 if (clssFixed.isTest) MessageBox.Show(ex.Message + "\n" + ex.StackTrace);
+            }
+            finally
+            {
+                dbConnectionLocal.Close();
             }
         }
 

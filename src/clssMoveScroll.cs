@@ -44,7 +44,15 @@ namespace DesApplication
             {
                 // AutoScrollPosition reads back as negative and is set as positive, so the value
                 // is negated before the 5 pixel step is applied.
+                int intScroll = frm.AutoScrollPosition.Y;
                 frm.AutoScrollPosition = new System.Drawing.Point(frm.AutoScrollPosition.X, frm.AutoScrollPosition.Y * (-1) + 5);
+                // The form is at the bottom and cannot scroll further down, so scrolling stops
+                // even if the target was not reached.
+                if (frm.AutoScrollPosition.Y == intScroll)
+                {
+                    timer.Stop();
+                    isFinished = 2;
+                }
             }
             else if (ConMax.Location.Y < SpaceBefor)
             {

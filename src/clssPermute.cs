@@ -66,6 +66,7 @@ namespace DesApplication
             }
             catch (Exception ex)
             {
+                timer.Stop();
                 MessageBox.Show(ex.Message + "\n" + ex.StackTrace);
             }
         }

@@ -71,10 +71,9 @@ namespace DesApplication
                 }
                 strProgress = "up";
                 up = 0;
+                ShiftIncreas = 0;
 
-                // This adds to the value left by any earlier run instead of resetting it, so slot
-                // 1 is picked only when CurrBtnTemp is still 0.
-                CurrBtnTemp = CurrBtnTemp + 1;
+                CurrBtnTemp = 1;
                 CurrBtn = DicBtnTemp[CurrBtnTemp];
                 CurrLbl = StartLblNo;
                 DicBtnShift[CurrBtn].BringToFront();

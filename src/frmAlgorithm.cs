@@ -649,36 +649,43 @@ namespace DesApplication
             {
                 frmPermutation f = new frmPermutation();
                 f.ShowDialog();
+                f.Dispose();
             }
             else if (btn == lbl_Ex || btn == lbl_Ex_2)
             {
                 frmPermutationExpansion f = new frmPermutationExpansion();
                 f.ShowDialog();
+                f.Dispose();
             }
             else if (btn == lbl_XOR1 || btn == lbl_XOR2 || btn == lbl_XOR1_2 || btn == lbl_XOR2_2)
             {
                 frmXor f = new frmXor();
                 f.ShowDialog();
+                f.Dispose();
             }
             else if (btn == lbl_Sub || btn == lbl_Sub_2)
             {
                 frmSubstitution f = new frmSubstitution();
                 f.ShowDialog();
+                f.Dispose();
             }
             else if (btn == lbl_Per || btn == lbl_Per_2)
             {
                 frmPermutation f = new frmPermutation();
                 f.ShowDialog();
+                f.Dispose();
             }
             else if (btn == lbl_ShiftL || btn == lbl_ShiftR || btn == lbl_ShiftL_2 || btn == lbl_ShiftR_2)
             {
                 frmShift f = new frmShift();
                 f.ShowDialog();
+                f.Dispose();
             }
             else if (btn == lbl_Con || btn == lbl_Con_2)
             {
                 frmPermutationContraction f = new frmPermutationContraction();
                 f.ShowDialog();
+                f.Dispose();
             }
         }
 

@@ -416,11 +416,13 @@ namespace DesApplication
             {
                 frmPermutation frPer = new frmPermutation();
                 frPer.ShowDialog();
+                frPer.Dispose();
             }
             else if (btn == lbl_Round1 || btn == lbl_Round2 || btn == lbl_KeyRound1 || btn == lbl_KeyRound2)
             {
                 frmAlgorithmControlsRounds frAlgoContRound = new frmAlgorithmControlsRounds();
                 frAlgoContRound.ShowDialog();
+                frAlgoContRound.Dispose();
             }
         }
         void btn_MouseHover(object sender, EventArgs e)

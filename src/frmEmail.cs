@@ -46,6 +46,8 @@ namespace DesApplication
         private bool isMessageSentToMail;
         private string subject = "";
         private string body = "";
+        /// <summary>The text boxes, read on the UI thread when Send is pressed, for the worker.</summary>
+        private string strName, strCountry, strMail, strSubject, strBody;
         private string password = "YOUR_PASSWORD";
         private string smtpAddress = "smtp.mail.yahoo.com";
         private int portNumber = 0x24b;
@@ -71,6 +73,11 @@ namespace DesApplication
                         // only this attempt.
                         this.isMessageSentToMail = false;
                         this.isMessageSentToDb = false;
+                        this.strName = this.textName.Text;
+                        this.strCountry = this.textCountry.Text;
+                        this.strMail = this.textMail.Text;
+                        this.strSubject = this.textSubject.Text;
+                        this.strBody = this.textBody.Text;
                         this.lblState.ForeColor = Color.Black;
                         this.lblState.Text = "Sending...";
                         this.lblState.Show();
@@ -137,10 +144,10 @@ namespace DesApplication
             {
                 using (MailMessage message = new MailMessage())
                 {
-                    this.subject = "DES Application ( " + this.textSubject.Text + " )";
+                    this.subject = "DES Application ( " + this.strSubject + " )";
                     // The two fields below are shared with the worker. Building the message here
                     // means a later send overwrites them.
-                    this.body = "  Name: " + this.textName.Text + "  \n     Country: " + this.textCountry.Text + "   \n    E-Mail: " + this.textMail.Text + "  \n     Subject: " + this.textSubject.Text + "   \n    Body: \n " + this.textBody.Text + "  \n\n   " + clssFixed.ApplicationName + "   \n    App No:" + clssFixed.AppNo + "  \n     " + clssFixed.ApplicationVersion + "  \n     IP Country:" + clssFixed.InfoCountry + "  \n     ";
+                    this.body = "  Name: " + this.strName + "  \n     Country: " + this.strCountry + "   \n    E-Mail: " + this.strMail + "  \n     Subject: " + this.strSubject + "   \n    Body: \n " + this.strBody + "  \n\n   " + clssFixed.ApplicationName + "   \n    App No:" + clssFixed.AppNo + "  \n     " + clssFixed.ApplicationVersion + "  \n     IP Country:" + clssFixed.InfoCountry + "  \n     ";
                     // The body is HTML-encoded first and only then are newlines turned into <br
                     // />. In the other order the <br /> tags would be escaped too.
                     this.body = WebUtility.HtmlEncode(this.body).Replace("\n", "<br />").ToString();
@@ -149,9 +156,12 @@ namespace DesApplication
                     message.Subject = this.subject;
                     message.Body = this.body;
                     message.IsBodyHtml = true;
-                    // The SmtpClient is created per send and not disposed. Send is synchronous, so
-                    // the worker blocks until it returns or throws.
-                    new SmtpClient(this.smtpAddress, this.portNumber) { Credentials = new NetworkCredential(this.emailFrom, this.password), EnableSsl = this.enableSSL }.Send(message);
+                    // The SmtpClient is created per send and disposed after it. Send is synchronous,
+                    // so the worker blocks until it returns or throws.
+                    using (SmtpClient smtp = new SmtpClient(this.smtpAddress, this.portNumber) { Credentials = new NetworkCredential(this.emailFrom, this.password), EnableSsl = this.enableSSL })
+                    {
+                        smtp.Send(message);
+                    }
                     this.isMessageSentToMail = true;
                 }
             }
@@ -172,16 +182,13 @@ namespace DesApplication
                 {
                     this.dbConnectionLocal.Open();
                 }
-                string str = "Name: " + this.textName.Text + "  " + Environment.NewLine + "Country: " + this.textCountry.Text + "   " + Environment.NewLine + "E-Mail: " + this.textMail.Text + "  " + Environment.NewLine + "Subject: " + this.textSubject.Text + "   " + Environment.NewLine + "Body: " + Environment.NewLine + this.textBody.Text + "  " + Environment.NewLine + Environment.NewLine + clssFixed.ApplicationName + "   " + Environment.NewLine + " App No:" + clssFixed.AppNo + "  \n    " + clssFixed.ApplicationVersion + "  " + Environment.NewLine + " ";
+                string str = "Name: " + this.strName + "  " + Environment.NewLine + "Country: " + this.strCountry + "   " + Environment.NewLine + "E-Mail: " + this.strMail + "  " + Environment.NewLine + "Subject: " + this.strSubject + "   " + Environment.NewLine + "Body: " + Environment.NewLine + this.strBody + "  " + Environment.NewLine + Environment.NewLine + clssFixed.ApplicationName + "   " + Environment.NewLine + " App No:" + clssFixed.AppNo + "  \n    " + clssFixed.ApplicationVersion + "  " + Environment.NewLine + " ";
                 // The text is passed as parameters, not spliced into the SQL. The insert and its
                 // date are done in one server batch.
                 SqlCommand command = new SqlCommand("  BEGIN TRANSACTION;  INSERT INTO Messages (MessageText, InfoCountry,MessageDate)   VALUES ( @MessageText, @InfoCountry,CONVERT(DATETIME, GETDATE(), 103))  COMMIT; ", this.dbConnectionLocal);
                 command.Parameters.AddWithValue("@MessageText", str);
                 command.Parameters.AddWithValue("@InfoCountry", clssFixed.InfoCountry);
                 command.ExecuteNonQuery();
-                // The connection is closed only on success. After a failure it may stay open; the
-                // next call's State check then avoids a second Open.
-                this.dbConnectionLocal.Close();
                 this.isMessageSentToDb = true;
             }
             catch (Exception exception)
@@ -190,6 +197,10 @@ namespace DesApplication
                 {
                     MessageBox.Show(exception.Message + "\n" + exception.StackTrace);
                 }
+            }
+            finally
+            {
+                this.dbConnectionLocal.Close();
             }
         }
 

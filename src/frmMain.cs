@@ -98,7 +98,7 @@ namespace DesApplication
             y = btnSingalAlgorithm.Location.Y;
             btnAlgorithm.Location=new System.Drawing.Point(x,y);
 
-            x = btnSingalAlgorithm.Location.X + btnFullAlgorithm.Width + Convert.ToInt32(5 * Zoom);
+            x = btnSingalAlgorithm.Location.X + btnSingalAlgorithm.Width + Convert.ToInt32(5 * Zoom);
             y = btnSingalAlgorithm.Location.Y;
             btnFullAlgorithm.Location = new System.Drawing.Point(x, y);
 
@@ -119,7 +119,7 @@ namespace DesApplication
             y = btnSubstitution.Location.Y;
             btnXor.Location = new System.Drawing.Point(x, y);
 
-            x = btnPermutationExpansion.Location.X + btnPermutationContraction.Width + Convert.ToInt32(5 * Zoom);
+            x = btnPermutationExpansion.Location.X + btnPermutationExpansion.Width + Convert.ToInt32(5 * Zoom);
             y = btnPermutationExpansion.Location.Y;
             btnPermutationContraction.Location = new System.Drawing.Point(x, y);
 
@@ -147,7 +147,7 @@ namespace DesApplication
         {
             // Exit ends the process even while the location thread is still running; a plain close
             // would leave that foreground thread alive and keep the process open.
-            System.Environment.Exit(1);
+            System.Environment.Exit(0);
         }
 
         private void timer_Tick(object sender, EventArgs e)

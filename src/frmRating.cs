@@ -159,7 +159,6 @@ namespace DesApplication
                 SqlCom1.Parameters.AddWithValue("@RatingValue", Rating);
                 SqlCom1.Parameters.AddWithValue("@InfoCountry", clssFixed.InfoCountry);
                 SqlCom1.ExecuteNonQuery();
-                dbConnectionLocal.Close();
                 // Set only after ExecuteNonQuery returns. Any exception leaves it false, so the
                 // timer shows "Error".
                 isMessageSent = true;
@@ -168,6 +167,10 @@ namespace DesApplication
             {
                 if (clssFixed.isTest)
                     MessageBox.Show(ex.Message + "\n" + ex.StackTrace);
+            }
+            finally
+            {
+                dbConnectionLocal.Close();
             }
         }
  

@@ -32,6 +32,25 @@ namespace DesApplication.Tests
         }
 
         [Fact]
+        public void ASourceWithoutTheStartMarkerIsPassedOver()
+        {
+            clssSqlEngine engine = funStubs().Engine;
+            clssTable sources = engine.DicTables["DataSource"], nodes = engine.DicTables["DataSourceNode"], info = engine.DicTables["Info"];
+            // Tried first: the update page holds "</p>" but no "<country>".
+            object[] source = { 2, "http://127.0.0.1:8088/update", true, 0 };
+            object[] node = { 99, 2, "InfoCountry", "<country>", "</p>" };
+            sources.Rows.Add(source);
+            nodes.Rows.Add(node);
+            int before = info.Rows.Count;
+            try
+            {
+                funRun(funWaitLookUp);
+            }
+            finally { sources.Rows.Remove(source); nodes.Rows.Remove(node); }
+            Assert.Equal("Loopbackland", info.Rows.Skip(before).Single()[info.funIndex("InfoCountry")]);
+        }
+
+        [Fact]
         public void NoNewerVersionShowsNoNotice()
         {
             clssTable versions = funStubs().Engine.DicTables["DataApplicationVer"];
