@@ -97,10 +97,7 @@ namespace DesApplication
                 DicBtn[i + 1].Text = DicBtn2[i + 1].Text;
             }
         }
-        /// <summary>
-        /// Despite the name, this always disables every button.
-        /// </summary>
-        public void funEnabled(Dictionary<int, Button> DicBtn)
+        public void funDisable(Dictionary<int, Button> DicBtn)
         {
             for (int i = 0; i < DicBtn.Count; i++)
             {

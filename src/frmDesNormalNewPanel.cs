@@ -870,7 +870,7 @@ namespace DesApplication
                 else if (StepsCount == "2")//Copy from P10
                 {
                     timer.Stop();
-                    clsFixd.funEnabled(DicBtnP10);//p10 Enable = false
+                    clsFixd.funDisable(DicBtnP10);//p10 Enable = false
                     System.Collections.Generic.Dictionary<int, System.Windows.Forms.Button> dcBtn
                         = new System.Collections.Generic.Dictionary<int, System.Windows.Forms.Button>();
                     clsCreat.funCreatControlsBtn(panelMain, dcBtn, 10);
@@ -945,7 +945,7 @@ namespace DesApplication
                     clsFixd.funCopy(dcBtn, DicLblShift[shiftRound], true);
                     clsFixd.funCopy(dcBtn, shift, true);
                     DicBtnP8.Add(shiftRound, dcBtn);
-                    clsFixd.funEnabled(DicBtnShift[shiftRound]);
+                    clsFixd.funDisable(DicBtnShift[shiftRound]);
                     strShift = "GoDown2";
                     StepsCount = "06";
                     timer.Start();
@@ -979,7 +979,7 @@ namespace DesApplication
                     clsFixd.funCopy(dcBtn, DicBtnP8[shiftRound], false);
                     clsFixd.funCopyText(dcBtn, DicBtnP8[shiftRound]);
                     clsFixd.funToFront(DicBtnP8[shiftRound]);
-                    clsFixd.funEnabled(dcBtn);
+                    clsFixd.funDisable(dcBtn);
                     StepsCount = "08";
                     timer.Start();
                 }
@@ -1081,7 +1081,7 @@ namespace DesApplication
                     if (strShift == "CopyP8")
                     {
                         timer.Stop();
-                        clsFixd.funEnabled(DicBtnShift[shiftRound]);
+                        clsFixd.funDisable(DicBtnShift[shiftRound]);
 
                         int[] shift = new int[10];
                         for (int i = 0; i < shift.Length; i++)
@@ -1208,7 +1208,7 @@ namespace DesApplication
                 else if (StepsCount == "8")
                 {
                     timer.Stop();
-                    clsFixd.funEnabled(DicBtnIP);
+                    clsFixd.funDisable(DicBtnIP);
                     System.Collections.Generic.Dictionary<int, System.Windows.Forms.Button> dcBtn
                     = new System.Collections.Generic.Dictionary<int, System.Windows.Forms.Button>();
                     clsCreat.funCreatControlsBtn(panelMain, dcBtn, 8);
@@ -1277,7 +1277,7 @@ namespace DesApplication
                     clsFixd.funCopyText(dcBtn, DicBtnRight[ExRound]);
 
                     DicBtnExBegin.Add(ExRound, dcBtn);
-                    clsFixd.funEnabled(DicBtnRight[ExRound]);
+                    clsFixd.funDisable(DicBtnRight[ExRound]);
                     StepsCount = "EX02";
                     timer.Start();
                 }
@@ -1319,7 +1319,7 @@ namespace DesApplication
                     clsFixd.funCopy(dcBtn, DicBtnEx[ExRound], true);
                     clsFixd.funCopyText(dcBtn, DicBtnEx[ExRound]);
                     DicBtnXOR1Beg.Add(ExRound, dcBtn);
-                    clsFixd.funEnabled(DicBtnEx[ExRound]);
+                    clsFixd.funDisable(DicBtnEx[ExRound]);
                     StepsCount = "XOR02";
                     timer.Start();
                 }
@@ -1371,7 +1371,7 @@ namespace DesApplication
                     clsFixd.funCopy(dcBtn, DicBtnXor2[ExRound], true);
                     clsFixd.funCopyText(dcBtn, DicBtnXor2[ExRound]);
                     DicBtnSub1Beg.Add(ExRound, dcBtn);
-                    clsFixd.funEnabled(DicBtnXor2[ExRound]);
+                    clsFixd.funDisable(DicBtnXor2[ExRound]);
                     StepsCount = "Sub02";
                     timer.Start();
                 }
@@ -1405,7 +1405,7 @@ namespace DesApplication
                     clsFixd.funCopy(dcBtn, DicBtnSub1Beg[ExRound], true);
                     clsFixd.funCopyText(dcBtn, DicBtnSub1Beg[ExRound]);
                     clsFixd.funToFront(DicBtnSub1Beg[ExRound]);
-                    clsFixd.funEnabled(dcBtn);
+                    clsFixd.funDisable(dcBtn);
                     StepsCount = "16";
                     timer.Start();
                 }
@@ -1461,7 +1461,7 @@ namespace DesApplication
                     clsFixd.funCopy(dcBtn, DicBteResultSbox[ExRound], true);
                     clsFixd.funCopyText(dcBtn, DicBteResultSbox[ExRound]);
                     DicBtnPerBeg.Add(ExRound, dcBtn);
-                    clsFixd.funEnabled(DicBteResultSbox[ExRound]);
+                    clsFixd.funDisable(DicBteResultSbox[ExRound]);
                     StepsCount = "20";
                     timer.Start();
                 }
@@ -1479,7 +1479,7 @@ namespace DesApplication
                     clsFixd.funCopy(dcBtn, DicLblP4[ExRound], false);
                     clsFixd.funCopy(dcBtn, VarPF, false);
                     DicBtnXor2Beg.Add(ExRound, dcBtn);
-                    clsFixd.funEnabled(DicBtnPerBeg[ExRound]);
+                    clsFixd.funDisable(DicBtnPerBeg[ExRound]);
                     StepsCount = "Xor202";
                     timer.Start();
                 }
@@ -1728,7 +1728,7 @@ namespace DesApplication
         {
             timer.Stop();
             if (!ifJump)
-                clsFixd.funEnabled(DicBtnP8[ExRound]);//p8 Enable = false
+                clsFixd.funDisable(DicBtnP8[ExRound]);//p8 Enable = false
             clsFixd.funShow(DicBtnKeyF[ExRound]);
             int[] var = new int[8];
             for (int i = 0; i < var.Length; i++)
@@ -1977,7 +1977,7 @@ namespace DesApplication
             clsCreat.funCreatControlsBtn(panelMain, dcBtn, 4);
             clsFixd.funCopy(dcBtn, DicLblResultSbox[ExRound], false);
             clsFixd.funCopy(dcBtn, ResultSbox, false);
-            clsFixd.funEnabled(dcBtn);//To enable btns
+            clsFixd.funDisable(dcBtn);//To disable btns
             clsFixd.funToFront(DicBteResultSbox[ExRound]);
             StepsCount = "Mov02";
             timer.Start();
@@ -2009,7 +2009,7 @@ namespace DesApplication
             clsCreat.funCreatControlsBtn(panelMain, dcBtn, 4);
             clsFixd.funCopy(dcBtn, DicLblLeft[ExRound], false);
             clsFixd.funCopy(dcBtn, VarL, false);
-            clsFixd.funEnabled(dcBtn);//To enable btns
+            clsFixd.funDisable(dcBtn);//To disable btns
             clsFixd.funToFront(DicBtnLeft[ExRound]);
             StepsCount = "Mov03";
             timer.Start();
@@ -2078,7 +2078,7 @@ namespace DesApplication
                 clsCreat.funCreatControlsBtn(panelMain, dcBtn, 4);
                 clsFixd.funCopy(dcBtn, DicBtnXorEnd[ExRound], true);
                 clsFixd.funCopy(dcBtn, VarNewR, true);
-                clsFixd.funEnabled(DicBtnXorEnd[ExRound]);
+                clsFixd.funDisable(DicBtnXorEnd[ExRound]);
                 clsMoveLbl = new clssMoveToLabel();
                 clsMoveLbl.DicBtn = dcBtn;
                 clsMoveLbl.DicLbl = DicLblRightNew[ExRound];

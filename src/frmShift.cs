@@ -177,7 +177,7 @@ namespace DesApplication
                 else if (StepsCount == "3")
                 {
                     timer.Stop();
-                    clsFixd.funEnabled(DicBtnShift);
+                    clsFixd.funDisable(DicBtnShift);
 
                     string[] intKeyLoc = new string[10];
 
