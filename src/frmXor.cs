@@ -27,7 +27,7 @@ namespace DesApplication
         private clssFunction clsFun = new clssFunction();
         private clssXorBlink clsXorBlnk = new clssXorBlink();
         private GroupBox groupKey;
-        private int intFontSize = 0x19;
+        private int intFontSize = 25;
         private Label lblExplain;
         private Label lblHead;
         private int size = 60;
@@ -88,16 +88,16 @@ namespace DesApplication
                 this.timer.Interval = 1;
                 this.clsFun.funFormMax(this);
                 this.clsCreat = new clssCreatControlPanel(this.size, this.zoom, this.intFontSize);
-                // num is the vertical offset of each row: the first value at 40, the picture at
+                // intTop is the vertical offset of each row: the first value at 40, the picture at
                 // 120, the second value at 220 and the result row at 320.
-                int num = 40;
-                this.clsCreat.funCreatControlsBtn(this, this.DicBtnEx, 8, this.groupKey, "M", num, false);
-                num += 80;
-                this.clsCreat.funCreatPic(this, this.DicPic, this.groupKey, "M", num);
-                num += 100;
-                this.clsCreat.funCreatControlsBtn(this, this.DicBtnKey, 8, this.groupKey, "M", num, false);
-                num += 100;
-                this.clsCreat.funCreatControlsBtn(this, this.DicBtnXor, 8, this.groupKey, "M", num, false);
+                int intTop = 40;
+                this.clsCreat.funCreatControlsBtn(this, this.DicBtnEx, 8, this.groupKey, "M", intTop, false);
+                intTop += 80;
+                this.clsCreat.funCreatPic(this, this.DicPic, this.groupKey, "M", intTop);
+                intTop += 100;
+                this.clsCreat.funCreatControlsBtn(this, this.DicBtnKey, 8, this.groupKey, "M", intTop, false);
+                intTop += 100;
+                this.clsCreat.funCreatControlsBtn(this, this.DicBtnXor, 8, this.groupKey, "M", intTop, false);
             }
             catch (Exception exception)
             {
@@ -127,36 +127,36 @@ namespace DesApplication
             this.lblExplain = new Label();
             this.lblHead = new Label();
             base.SuspendLayout();
-            this.btnStart.Location = new Point(40, 0x29);
+            this.btnStart.Location = new Point(40, 41);
             this.btnStart.Name = "btnStart";
-            this.btnStart.Size = new Size(0x4b, 0x17);
+            this.btnStart.Size = new Size(75, 23);
             this.btnStart.TabIndex = 2;
             this.btnStart.Text = "Start";
             this.btnStart.UseVisualStyleBackColor = true;
-            this.groupKey.Location = new Point(40, 0x54);
+            this.groupKey.Location = new Point(40, 84);
             this.groupKey.Name = "groupKey";
-            this.groupKey.Size = new Size(0x176, 0xc9);
+            this.groupKey.Size = new Size(374, 201);
             this.groupKey.TabIndex = 0;
             this.groupKey.TabStop = false;
             this.lblExplain.BorderStyle = BorderStyle.FixedSingle;
             this.lblExplain.Font = new Font("Tahoma", 15.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.lblExplain.Location = new Point(0x1d9, 0x38);
+            this.lblExplain.Location = new Point(473, 56);
             this.lblExplain.Name = "lblExplain";
-            this.lblExplain.Size = new Size(260, 0x1d5);
+            this.lblExplain.Size = new Size(260, 469);
             this.lblExplain.TabIndex = 3;
             this.lblHead.BackColor = Color.WhiteSmoke;
             this.lblHead.BorderStyle = BorderStyle.FixedSingle;
-            this.lblHead.Font = new Font("Traditional Arabic", 12f, FontStyle.Bold, GraphicsUnit.Point, 0xb2);
-            this.lblHead.Location = new Point(0x166, 9);
+            this.lblHead.Font = new Font("Traditional Arabic", 12f, FontStyle.Bold, GraphicsUnit.Point, 178);
+            this.lblHead.Location = new Point(358, 9);
             this.lblHead.Name = "lblHead";
-            this.lblHead.Size = new Size(0x14f, 0x1c);
-            this.lblHead.TabIndex = 0x237;
+            this.lblHead.Size = new Size(335, 28);
+            this.lblHead.TabIndex = 567;
             this.lblHead.TextAlign = ContentAlignment.MiddleCenter;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.AutoScroll = true;
             this.BackColor = Color.White;
-            base.ClientSize = new Size(0x46f, 0x234);
+            base.ClientSize = new Size(1135, 564);
             base.Controls.Add(this.lblHead);
             base.Controls.Add(this.lblExplain);
             base.Controls.Add(this.btnStart);
