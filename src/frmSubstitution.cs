@@ -164,7 +164,7 @@ namespace DesApplication
                     //Create عناصر السطر
                     int intLeft = Convert.ToInt32(groupKey.Location.X / zoom);
                     // Passes the horizontal position divided by zoom, in unscaled units, the same
-                    // way the code at line 270 converts its position before using it.
+                    // way the column labels below convert theirs.
                     clsCreat.funCreatControlsLbl(this, DicLblRow, 2, intLeft, DicSBoxes[i, 0, 0].Location.Y);
 
                     //نضع contol في Dictionary
